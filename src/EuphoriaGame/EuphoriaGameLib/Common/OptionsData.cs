@@ -1,0 +1,7 @@
+namespace Common
+{
+    public class OptionsData
+    {
+        public float myMusicLevel = 1.0f;
+    }
+}

@@ -1,0 +1,9 @@
+using EuphoriaGame.Player;
+
+namespace ConsoleControl.CommandHandling
+{
+    public class CommandHandler
+    {
+        public InGamePlayer myIngamePlayer;
+    }
+}

@@ -1,0 +1,8 @@
+namespace EuphoriaGame.Input
+{
+    public class InputState
+    {
+        public bool selectItemInMenu;
+        public bool goBackInMenu;
+    }
+}

@@ -1,0 +1,6 @@
+namespace EuphoriaGame.Player
+{
+    public class InGamePlayer
+    {
+    }
+}
