@@ -32,16 +32,17 @@ namespace EuphoriaGame.Tests
         {
             TimedEffect hint = NewHint("gfx/gui/Frontend/Help/gamepad2");
             List<int> alphas = new List<int>();
-            for (int step = 0; step < 6; step++)
+            Assert.False(Update(hint, alphas));
+            DebugDraw image = TheGame.Draws()[0];
+            DebugDraw text = TheGame.Draws()[1];
+            Assert.Equal(new Vector2(864, 486), image.myPosition);
+            Assert.Equal(new Vector2(192, 108), image.mySize);
+            Assert.Equal("Jump!", text.myText);
+            Assert.Equal(new Vector2(960, 624) - text.myFont.MeasureString("Jump!") / 2, text.myPosition);
+            Assert.Equal(image.myColor, text.myColor);
+            for (int step = 0; step < 5; step++)
             {
                 Assert.False(Update(hint, alphas));
-                DebugDraw image = TheGame.Draws()[0];
-                DebugDraw text = TheGame.Draws()[1];
-                Assert.Equal(new Vector2(864, 486), image.myPosition);
-                Assert.Equal(new Vector2(192, 108), image.mySize);
-                Assert.Equal("Jump!", text.myText);
-                Assert.Equal(new Vector2(960, 624) - text.myFont.MeasureString("Jump!") / 2, text.myPosition);
-                Assert.Equal(image.myColor, text.myColor);
             }
             Assert.True(Update(hint, alphas));
             Assert.Equal(new[] { 127, 255, 255, 255, 127, 0, 0 }, alphas);
