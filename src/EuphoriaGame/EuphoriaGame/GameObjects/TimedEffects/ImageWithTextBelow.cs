@@ -40,8 +40,8 @@ namespace EuphoriaGame.TimedEffects
             }
             else
             {
-                myImagePosition = myPosition - new Vector2((int)(myImage.Width / 2), (int)(myImage.Height / 2));
-                myTextPosition = myPosition + new Vector2(0, (int)(myImage.Height / 2) + 30) - myFont.MeasureString(myText) / 2;
+                myImagePosition = myPosition - new Vector2(myImage.Width / 2, myImage.Height / 2);
+                myTextPosition = myPosition + new Vector2(0, myImage.Height / 2 + 30) - myFont.MeasureString(myText) / 2;
             }
         }
 
