@@ -24,7 +24,7 @@ namespace EuphoriaGame.Modes
         public HelpMode(PlayerIndex aPlayerIndex)
         {
             myFrontEndRenderer = new FrontEndBackDropRenderer(Vector2.Zero, LeftButtonType.NONE, RightButtonType.NONE, false);
-            buttonImage = Root.Instance.myContentManager.Load<Texture2D>("gfx/gui//Frontend//Help//gamepad2");
+            buttonImage = Root.Instance.myContentManager.Load<Texture2D>("gfx/gui/Frontend/Help/gamepad2");
             Root.Instance.AddGuiTexture(buttonImage);
             myPlayerIndex = aPlayerIndex;
         }

@@ -23,7 +23,7 @@ namespace EuphoriaGame.TimedEffects
         public ImageWithTextBelow(DisplayHint aHint)
         {
             myFadeLength = aHint.myFadeTime;
-            myFont = Core.Instance.myContent.Load<SpriteFont>("GFX//Fonts//OptionsFont");
+            myFont = Core.Instance.myContent.Load<SpriteFont>("GFX/Fonts/OptionsFont");
             if(aHint.myImageName == "")
                 myImage = null;
             else
